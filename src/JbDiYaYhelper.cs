@@ -1,0 +1,385 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using System.IO;
+using Elnotra.Common;
+
+namespace Elnotra.StdMotor
+{
+    /// <summary>
+    /// Read-only queries over the low-voltage motor table. Every query returns null when the table
+    /// cannot be loaded, which is different from an empty list meaning no match.
+    /// </summary>
+    public class JbDiYaYhelper
+    {
+        /// <summary>
+        /// Loaded once per process; later calls reuse it even if the file on disk changes.
+        /// </summary>
+        private static List<DiYaMotorInfor> allList = null;
+
+        public enum eJiZuoLength
+        {
+            M,
+            M1,
+            M2,
+            S,
+            S1,
+            S2,
+            L,
+            L1,
+            L2,
+            M3
+        }
+
+        public enum eMotorFixType
+        {
+            B3,
+            B35,
+            B5,
+            V1
+        }
+        /// <summary>
+        /// Fixed list; it does not come from the table, so it can differ from what
+        /// SearchMotorFixType finds.
+        /// </summary>
+        public static List<string> SearchMotorFixList()
+        {
+            string [] arry = { "B3","B35", "B5","V1"};
+            return arry.ToList();
+        }
+        /// <summary>
+        /// 80    90    100    112    132    160    180    200    225    250    280    315    355
+        /// </summary>
+        /// <returns></returns>
+        public static List<string> SearchMotorJiZuoNo()
+        {
+            string[] arry = {"80","90","100","112","132","160","180","200","225","250","280","315","355"};
+            return arry.ToList();
+        }
+
+        /// <summary>
+        /// AA AQ AA20175-2007 常用表格规格数据
+        /// </summary>
+        /// <param name="MotorStandNo"></param>
+        /// <returns></returns>
+        public static List<string> SearchMotorStandLength(string MotorStandNo)
+        {
+            List<string> tpLst = new List<string>();
+           
+            
+            switch (MotorStandNo)
+            {
+                case "80":
+                    tpLst.Add("M1");
+                    tpLst.Add("M2");
+                    break;
+                case "90":
+                  
+                    tpLst.Add("L");
+                    tpLst.Add("S");
+                    break;
+                case "100":
+                    tpLst.Add("L");
+                    tpLst.Add("L1");
+                    tpLst.Add("L2");
+                    break;
+                case "112":
+                    tpLst.Add("M");
+                    break;
+                case "132":
+                    tpLst.Add("S");
+                    tpLst.Add("S1");
+                    tpLst.Add("S2");
+                    tpLst.Add("M");
+                    tpLst.Add("M1");
+                    tpLst.Add("M2");
+                    break;
+                case "160":
+                    tpLst.Add("L");
+                    tpLst.Add("M");
+                    tpLst.Add("M1");
+                    tpLst.Add("M2");
+                    break;
+                case "180":
+                    tpLst.Add("L");
+                    tpLst.Add("M");
+                    break;
+                case "200":
+                    tpLst.Add("L");
+                    tpLst.Add("L1");
+                    tpLst.Add("L2");
+                    break;
+                case "225":
+                    tpLst.Add("S");
+                    tpLst.Add("M");
+                    break;
+                case "250":
+                    tpLst.Add("M");
+                    break;
+                case "280":
+                    tpLst.Add("S");
+                    tpLst.Add("M");
+                    break;
+                case "315":
+                    tpLst.Add("S");
+                    tpLst.Add("M");
+                    tpLst.Add("L1");
+                    tpLst.Add("L2");
+                    break;
+                case "355":
+                    tpLst.Add("M1");
+                    tpLst.Add("M2");
+                    tpLst.Add("M3");
+                    tpLst.Add("L1");
+                    tpLst.Add("L2");
+                    break;
+            }
+                return tpLst.ToList();
+        }
+
+            private static string XmlFilePath
+            {
+                get { return string.Format("{0}MotorShuJu.xml", XmlFolderPath); }
+            }
+
+        public static string XmlFolderPath
+        {
+            get
+            {
+                return string.Format("{0}\\Infomation\\", AppDomain.CurrentDomain.BaseDirectory);
+            }
+        }
+
+        public static string CacheName
+        {
+            get
+            {
+                return "AllMotorInfo";
+            }
+        }
+        /// <summary>
+        /// Loads and caches the table. If the XML file is missing, it is first written out from the
+        /// embedded resource so the file can be edited later. Returns null when the root is missing
+        /// or no MotorShuJu rows exist, and leaves allList null then, so the next call tries again.
+        /// </summary>
+        public static List<DiYaMotorInfor> AllList()
+        {
+            if (allList != null)
+            {
+                return allList;
+            }
+            var tpPath = XmlFilePath;
+            if (!File.Exists(tpPath))
+            {
+                if (!Directory.Exists(XmlFolderPath))
+                {
+                    Directory.CreateDirectory(XmlFolderPath);
+                }
+                // The StreamWriter uses UTF-8 by default; the written bytes must match any
+                // encoding declared inside the resource text.
+                StreamWriter writer = new StreamWriter(tpPath);
+                try
+                {
+                    writer.Write(Properties.Resources.MotorShuJu);
+                    writer.Flush();
+                }
+                finally
+                {
+                    if (writer != null) writer.Close();
+                }
+            }
+
+            XmlDocument tpxml = new XmlDocument();
+            // No resolver, so external DTDs and entities are not fetched while loading.
+            tpxml.XmlResolver = null;
+            tpxml.Load(tpPath);
+            var mainNode = tpxml.DocumentElement;
+            if (mainNode == null) return null;
+            var itemList = mainNode.SelectNodes("MotorShuJu");
+            if (itemList == null || itemList.Count == 0) return null;
+            // Assigned before the rows are parsed, so if Convert throws on a bad number, later
+            // calls see a partly filled list as already loaded.
+            allList = new List<DiYaMotorInfor>();
+            foreach (var item in itemList)
+            {
+                var element = (XmlNode)item;
+
+                DiYaMotorInfor motorInfo = new DiYaMotorInfor();
+
+                foreach (XmlAttribute ele in element.Attributes)
+                {
+                    if (ele.Name == "Type")
+                    { motorInfo.Type = ele.Value;}
+                    else  if (ele.Name == "JiZuoHao")
+                    { motorInfo.JiZuoHao =Convert.ToDouble( ele.Value);}
+                    else if (ele.Name == "JiZuoHaoL")
+                    { motorInfo.JiZuoHaoL = ele.Value; }
+                    else if (ele.Name == "JiShu")
+                    { motorInfo.JiShu =Convert.ToInt32(ele.Value);}
+                    else if (ele.Name == "RatedPower")
+                    { motorInfo.RatedPower = Convert.ToDouble(ele.Value);}
+                    else if (ele.Name == "Efficiency")
+                    { motorInfo.Efficiency = Convert.ToDouble(ele.Value); }
+                    else if (ele.Name == "PowerFactor")
+                    { motorInfo.PowerFactor = Convert.ToDouble(ele.Value); }
+                    else  if (ele.Name == "LockCurrent")
+                    { motorInfo.LockCurrent =Convert.ToDouble(ele.Value);}
+                    else if (ele.Name == "LockedRotorTorque")
+                    { motorInfo.LockedRotorTorque =Convert.ToDouble(ele.Value);}
+                    else if (ele.Name == "BreakdownTorque")
+                    { motorInfo.BreakdownTorque =Convert.ToDouble(ele.Value);}
+                    else if (ele.Name == "RatedCurrent")
+                    {motorInfo.RatedCurrent = Convert.ToDouble(ele.Value);}
+                    else if (ele.Name == "Speed")
+                    { motorInfo.Speed =Convert.ToDouble( ele.Value);}
+                    else if (ele.Name == "Sound")
+                    { motorInfo.Sound =Convert.ToDouble( ele.Value);}
+                    else if (ele.Name == "Vibration")
+                    { motorInfo.Vibration = ele.Value; }
+                    else if (ele.Name == "Weight")
+                    { motorInfo.Weight = Convert.ToDouble(ele.Value); }
+
+                    else if (ele.Name == "FixType")
+                    { motorInfo.FixType = ele.Value; }
+                }
+
+                allList.Add(motorInfo);
+
+
+            }
+
+           if (allList == null || allList.Count() == 0)
+                 return null;
+
+
+            // Also stored under CacheName for 20 units; reads here use only the static field,
+            // never the cache.
+            DataCache.SetCache(CacheName, allList, 20);
+
+            return allList;
+        }
+
+        /// <summary>
+        /// 搜索极座长度  M M1 M2 
+        /// </summary>
+        /// <param name="JiZuoHao"></param>
+        /// <returns></returns>
+
+        public static List<string> SearchMotorJiZuoLength(double JiZuoHao)
+        {
+
+            if (AllList() == null) return null;
+            // A 0.001 tolerance makes double frame numbers compare as equal.
+            return AllList().Where(x => Math.Abs(JiZuoHao - x.JiZuoHao) < 0.001).OrderBy(x => x.JiZuoHaoL.Length).Select(x => x.JiZuoHaoL).Distinct().ToList();
+
+        }
+
+        /// <summary>
+        /// 搜索安装类别
+        /// </summary>
+        /// <param name="JiZuoHao"></param>
+        /// <returns></returns>
+        public static List<string> SearchMotorFixType(double JiZuoHao)
+        {
+            if (AllList() == null) return null;
+
+            // As above, a row with no FixType makes x.FixType.Length throw.
+            return AllList().Where(x => Math.Abs(JiZuoHao - x.JiZuoHao) < 0.001).OrderBy(x => x.FixType.Length).Select(x => x.FixType).Distinct().ToList();
+
+
+        }
+        /// <summary>
+        /// 极数 2/ 4 / 6 / 8
+        /// </summary>
+        /// <param name="JiZuoHao"></param>
+        /// <param name="JiZuoLength"></param>
+        /// <returns></returns>
+        public static List<int> SearchMotorJiShu(double JiZuoHao, string JiZuoLength)
+        {
+            if (AllList() == null) return null;
+            return AllList().Where(x => Math.Abs(JiZuoHao - x.JiZuoHao) < 0.001 && JiZuoLength == x.JiZuoHaoL).OrderBy(x => x.JiShu).Select(x => x.JiShu).Distinct().ToList();
+        }
+
+
+        /// <summary>
+        /// 搜索电机信息
+        /// </summary>
+        /// <param name="JiZuoHao"></param>
+        /// <param name="JiZuoLength"></param>
+        /// <param name="jishu"></param>
+        /// <returns></returns>
+        public static DiYaMotorInfor GetMotorAllInfo(double JiZuoHao, string JiZuoLength, int jishu)
+        {
+
+            if (AllList() == null) return null;
+            // The int pole count is compared with a tolerance only for uniformity. Distinct
+            // compares object references, so it removes nothing; the first matching row in file
+            // order wins.
+            var tpArr = AllList().Where(x => Math.Abs(JiZuoHao - x.JiZuoHao) < 0.001 && JiZuoLength == x.JiZuoHaoL && Math.Abs(jishu - x.JiShu) < 0.001).Distinct();
+            foreach (var item in tpArr)
+            {
+                return item;
+            }
+
+            return null;
+           
+        }
+
+        /// <summary>
+        /// 搜索所有功率
+        /// </summary>
+        /// <returns></returns>
+        public static List<double> GetAllPower()
+        {
+            if (AllList() == null) return null;
+            return AllList().OrderBy(x=>x.RatedPower).Select(x=>x.RatedPower).Distinct().ToList();
+        }
+        /// <summary>
+        /// 搜索所有机座号
+        /// </summary>
+        /// <returns></returns>
+        public static List<double> GetAllJiZuoHao(double power)
+        {
+            if (AllList() == null) return null;
+            // Power must match a table value within 0.001 kW; no rounding to the nearest rating is
+            // done.
+            return AllList().Where(x=>Math.Abs(power-x.RatedPower)<0.001).OrderBy(x => x.JiZuoHao).Select(x => x.JiZuoHao).Distinct().ToList();
+        }
+        /// <summary>
+        /// 搜索机座长度
+        /// </summary>
+        /// <param name="power"></param>
+        /// <param name="jizuohao"></param>
+        /// <returns></returns>
+        public static List<string> GetAllJiZuoHaoLength(double power, double jizuohao)
+        {
+            if (AllList() == null) return null;
+            // Unlike the other queries, this result is not sorted; it keeps file order.
+            return AllList().Where(x => Math.Abs(power - x.RatedPower) < 0.001 && Math.Abs(jizuohao - x.JiZuoHao) < 0.001).Select(x => x.JiZuoHaoL).Distinct().ToList();
+        }
+        /// <summary>
+        /// 搜索极数
+        /// </summary>
+        /// <param name="power"></param>
+        /// <param name="jizuohao"></param>
+        /// <param name="jizuohaoLength"></param>
+        /// <returns></returns>
+        public static List<int> GetAllJiShu(double power, double jizuohao, string jizuohaoLength)
+        {
+            if (AllList() == null) return null;
+            return AllList().Where(x => Math.Abs(power - x.RatedPower) < 0.001 && Math.Abs(jizuohao - x.JiZuoHao) < 0.001 && jizuohaoLength == x.JiZuoHaoL).OrderBy(x=>x.JiShu).Select(x => x.JiShu).Distinct().ToList();
+        }
+        /// <summary>
+        /// 搜索安装类别
+        /// </summary>
+        /// <param name="power"></param>
+        /// <param name="jizuohao"></param>
+        /// <returns></returns>
+        public static List<string> GetAllFixType(double power, double jizuohao)
+        {
+            if (AllList() == null) return null;
+            return AllList().Where(x => Math.Abs(power - x.RatedPower) < 0.001 && Math.Abs(jizuohao - x.JiZuoHao) < 0.001).OrderBy(x=>x.FixType.Length).Select(x => x.FixType).Distinct().ToList();
+        }
+    }
+}
