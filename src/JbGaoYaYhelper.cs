@@ -48,7 +48,7 @@ namespace Elnotra.StdMotor
         {
             get
             {
-                return string.Format(@"{0}\Infomation\", AppDomain.CurrentDomain.BaseDirectory);
+                return string.Format(@"{0}Infomation{1}", AppDomain.CurrentDomain.BaseDirectory, Path.DirectorySeparatorChar);
             }
         }
 
