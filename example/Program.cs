@@ -27,17 +27,14 @@ namespace Elnotra.StdMotor.Example
 
             int jishu = MotorHelper.GetPoleNum(frequence, speed);
             double tongBuZhuanSu = 0;
-            if (jishu == 0)
-            {
-                Console.WriteLine("pole count: none for {0} rpm at {1} Hz", speed, frequence);
-            }
-            else if (MotorHelper.GetTongBuZhuanSu(jishu, ref tongBuZhuanSu, frequence))
+            // GetPoleNum's 0 for "not found" is no pole count GetTongBuZhuanSu knows, so one check serves both.
+            if (MotorHelper.GetTongBuZhuanSu(jishu, ref tongBuZhuanSu, frequence))
             {
                 Console.WriteLine("pole count: {0}, synchronous speed: {1} rpm", jishu, tongBuZhuanSu);
             }
             else
             {
-                Console.WriteLine("pole count: {0}, synchronous speed: not listed", jishu);
+                Console.WriteLine("pole count: none for {0} rpm at {1} Hz", speed, frequence);
             }
 
             double coeff = ISO5199Helper.GetMotorCoeff(power);
