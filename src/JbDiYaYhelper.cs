@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Xml;
 using System.IO;
 using Elnotra.Common;
@@ -198,9 +199,9 @@ namespace Elnotra.StdMotor
             if (mainNode == null) return null;
             var itemList = mainNode.SelectNodes("MotorShuJu");
             if (itemList == null || itemList.Count == 0) return null;
-            // Assigned before the rows are parsed, so if Convert throws on a bad number, later
-            // calls see a partly filled list as already loaded.
-            allList = new List<DiYaMotorInfor>();
+            // Kept in allList only once every row has parsed, so a load that throws is tried again
+            // by the next call.
+            List<DiYaMotorInfor> list = new List<DiYaMotorInfor>();
             foreach (var item in itemList)
             {
                 var element = (XmlNode)item;
@@ -212,42 +213,43 @@ namespace Elnotra.StdMotor
                     if (ele.Name == "Type")
                     { motorInfo.Type = ele.Value;}
                     else  if (ele.Name == "JiZuoHao")
-                    { motorInfo.JiZuoHao =Convert.ToDouble( ele.Value);}
+                    { motorInfo.JiZuoHao =Convert.ToDouble( ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "JiZuoHaoL")
                     { motorInfo.JiZuoHaoL = ele.Value; }
                     else if (ele.Name == "JiShu")
                     { motorInfo.JiShu =Convert.ToInt32(ele.Value);}
                     else if (ele.Name == "RatedPower")
-                    { motorInfo.RatedPower = Convert.ToDouble(ele.Value);}
+                    { motorInfo.RatedPower = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "Efficiency")
-                    { motorInfo.Efficiency = Convert.ToDouble(ele.Value); }
+                    { motorInfo.Efficiency = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture); }
                     else if (ele.Name == "PowerFactor")
-                    { motorInfo.PowerFactor = Convert.ToDouble(ele.Value); }
+                    { motorInfo.PowerFactor = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture); }
                     else  if (ele.Name == "LockCurrent")
-                    { motorInfo.LockCurrent =Convert.ToDouble(ele.Value);}
+                    { motorInfo.LockCurrent =Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "LockedRotorTorque")
-                    { motorInfo.LockedRotorTorque =Convert.ToDouble(ele.Value);}
+                    { motorInfo.LockedRotorTorque =Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "BreakdownTorque")
-                    { motorInfo.BreakdownTorque =Convert.ToDouble(ele.Value);}
+                    { motorInfo.BreakdownTorque =Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "RatedCurrent")
-                    {motorInfo.RatedCurrent = Convert.ToDouble(ele.Value);}
+                    {motorInfo.RatedCurrent = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "Speed")
-                    { motorInfo.Speed =Convert.ToDouble( ele.Value);}
+                    { motorInfo.Speed =Convert.ToDouble( ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "Sound")
-                    { motorInfo.Sound =Convert.ToDouble( ele.Value);}
+                    { motorInfo.Sound =Convert.ToDouble( ele.Value, CultureInfo.InvariantCulture);}
                     else if (ele.Name == "Vibration")
                     { motorInfo.Vibration = ele.Value; }
                     else if (ele.Name == "Weight")
-                    { motorInfo.Weight = Convert.ToDouble(ele.Value); }
+                    { motorInfo.Weight = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture); }
 
                     else if (ele.Name == "FixType")
                     { motorInfo.FixType = ele.Value; }
                 }
 
-                allList.Add(motorInfo);
+                list.Add(motorInfo);
 
 
             }
+            allList = list;
 
            if (allList == null || allList.Count() == 0)
                  return null;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Xml;
 using Elnotra.Common;
 using System.IO;
@@ -103,9 +104,9 @@ namespace Elnotra.StdMotor
             {
                 return null;
             }
-            // allList is assigned before parsing ends, so if a conversion throws, the next call
-            // returns the partial list.
-            allList = new List<GaoYaMotorInfo>();
+            // Kept in allList only once every row has parsed, so a load that throws is tried again
+            // by the next call.
+            List<GaoYaMotorInfo> list = new List<GaoYaMotorInfo>();
             foreach (XmlNode node in xmlNodeList)
             {
                 GaoYaMotorInfo info = new GaoYaMotorInfo();
@@ -117,7 +118,7 @@ namespace Elnotra.StdMotor
                     }
                     else if (infoAttribute.Name == "JiZuoHao")
                     {
-                        info.JiZuoHao = Convert.ToDouble(infoAttribute.Value);
+                        info.JiZuoHao = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "XiLieHao")
                     {
@@ -129,35 +130,35 @@ namespace Elnotra.StdMotor
                     }
                     else if (infoAttribute.Name == "RatedPower")
                     {
-                        info.RatedPower = Convert.ToDouble(infoAttribute.Value);
+                        info.RatedPower = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "Efficiency")
                     {
-                        info.Efficiency = Convert.ToDouble(infoAttribute.Value);
+                        info.Efficiency = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "PowerFactor")
                     {
-                        info.PowerFactor = Convert.ToDouble(infoAttribute.Value);
+                        info.PowerFactor = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "LockedRotorTorqueRatio")
                     {
-                        info.LockedRotorTorqueRatio = Convert.ToDouble(infoAttribute.Value);
+                        info.LockedRotorTorqueRatio = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "StartCurrentRatio")
                     {
-                        info.StartCurrentRatio = Convert.ToDouble(infoAttribute.Value);
+                        info.StartCurrentRatio = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "BreakdownTorqueRatio")
                     {
-                        info.BreakdownTorqueRatio = Convert.ToDouble(infoAttribute.Value);
+                        info.BreakdownTorqueRatio = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "RatedCurrent")
                     {
-                        info.RatedCurrent = Convert.ToDouble(infoAttribute.Value);
+                        info.RatedCurrent = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "Speed")
                     {
-                        info.Speed = Convert.ToDouble(infoAttribute.Value);
+                        info.Speed = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "Voltage")
                     {
@@ -165,19 +166,20 @@ namespace Elnotra.StdMotor
                     }
                     else if (infoAttribute.Name == "Weight")
                     {
-                        info.Weight = Convert.ToDouble(infoAttribute.Value);
+                        info.Weight = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "ForceMomentInertia")
                     {
-                        info.ForceMomentInertia = Convert.ToDouble(infoAttribute.Value);
+                        info.ForceMomentInertia = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                     else if (infoAttribute.Name == "MotorMomentInertia")
                     {
-                        info.MotorMomentInertia = Convert.ToDouble(infoAttribute.Value);
+                        info.MotorMomentInertia = Convert.ToDouble(infoAttribute.Value, CultureInfo.InvariantCulture);
                     }
                 }
-                allList.Add(info);
+                list.Add(info);
             }
+            allList = list;
 
             if (allList == null || allList.Count() == 0)
             {

@@ -707,7 +707,7 @@ namespace Elnotra.StdMotor
                     }
                     else if (poleNumber == 8)
                     {
-                        return 4.0;
+                        return 5.5;
                     }
                     else if (poleNumber == 10)
                     {
@@ -732,7 +732,7 @@ namespace Elnotra.StdMotor
                     }
                     else if (poleNumber == 8)
                     {
-                        return 4.0;
+                        return 5.5;
                     }
                     else if (poleNumber == 10)
                     {
@@ -1645,10 +1645,6 @@ namespace Elnotra.StdMotor
                     }
                     else if (power == 185)
                     {
-                        // 185 kW at 2 poles maps to 315L and 355S1. GetPowerByJiZuoHao gives 200
-                        // for 315L at 2 poles, so this direction and the forward table do not
-                        // round-trip for that code.
-                        list.Add("315L");
                         list.Add("355S1");
                         return list;
 
@@ -1669,6 +1665,12 @@ namespace Elnotra.StdMotor
                     else if (power == 250)
                     {
                         list.Add("355M2");
+                        return list;
+
+                    }
+                    else if (power == 280)
+                    {
+                        list.Add("355L1");
                         return list;
 
                     }
@@ -1695,10 +1697,8 @@ namespace Elnotra.StdMotor
                     else if (power == 450)
                     {
 
-                        // 450 kW at 2 poles lists 400L and then 400S. GetPowerByJiZuoHao gives 355
-                        // for 400S at 2 poles, so the second entry does not map back to 450.
                         list.Add("400L");
-                        list.Add("400S");
+                        list.Add("450S");
                         return list;
 
                     }
@@ -1869,7 +1869,6 @@ namespace Elnotra.StdMotor
                     else if (power == 185)
                     {
 
-                        list.Add("315L");
                         list.Add("355S1");
                         return list;
 
@@ -1891,6 +1890,12 @@ namespace Elnotra.StdMotor
                     else if (power == 250)
                     {
                         list.Add("355M2");
+                        return list;
+
+                    }
+                    else if (power == 280)
+                    {
+                        list.Add("355L1");
                         return list;
 
                     }
@@ -1917,10 +1922,8 @@ namespace Elnotra.StdMotor
                     else if (power == 450)
                     {
 
-                        // Same pair as the 2-pole case. The forward table gives 400S at 4 poles as
-                        // 355, not 450.
                         list.Add("400L");
-                        list.Add("400S");
+                        list.Add("450S");
                         return list;
 
                     }
@@ -2468,10 +2471,8 @@ namespace Elnotra.StdMotor
                     else if (power == 250)
                     {
 
-                        // 250 kW at 10 poles lists 400S and 450L. The forward table gives 200 and
-                        // 315 for those codes at 10 poles, so neither maps back to 250.
-                        list.Add("400S");
-                        list.Add("450L");
+                        list.Add("400L");
+                        list.Add("450S");
                         return list;
 
                     }

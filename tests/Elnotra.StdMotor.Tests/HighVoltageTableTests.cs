@@ -15,9 +15,23 @@ namespace Elnotra.StdMotor.Tests
     {
         private static readonly string FilePath = Path.Combine(AppContext.BaseDirectory, "Infomation", "GaoYaMotorInfo.xml");
 
+        private static readonly Exception SecondLoadError;
+
         static HighVoltageTableTests()
         {
-            if (File.Exists(FilePath)) File.Delete(FilePath);
+            // The first two loads meet a row that does not parse; the file is then removed, so
+            // the next load writes the shipped table.
+            Directory.CreateDirectory(JbGaoYaYhelper.XmlFolderPath);
+            File.WriteAllText(FilePath, "<GaoYaMotorInfo><MotorShuJu JiZuoHao=\"355\" /><MotorShuJu JiZuoHao=\"x\" /></GaoYaMotorInfo>");
+            Record.Exception(() => JbGaoYaYhelper.AllList());
+            SecondLoadError = Record.Exception(() => JbGaoYaYhelper.AllList());
+            File.Delete(FilePath);
+        }
+
+        [Fact]
+        public void LoadThatFailsIsTriedAgain()
+        {
+            Assert.IsType<FormatException>(SecondLoadError);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Runtime.Caching;
 using Elnotra.StdMotor;
@@ -18,6 +19,12 @@ namespace Elnotra.StdMotor.Tests
         static LowVoltageTableTests()
         {
             if (File.Exists(FilePath)) File.Delete(FilePath);
+        }
+
+        public LowVoltageTableTests()
+        {
+            // Whichever test loads the table first reads it under a decimal comma.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         }
 
         [Fact]

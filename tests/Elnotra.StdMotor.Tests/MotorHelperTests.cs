@@ -72,6 +72,8 @@ namespace Elnotra.StdMotor.Tests
             Assert.Equal(7.5, MotorHelper.GetPowerByJiZuoHao("132M1", 4));
             Assert.Equal(0.25, MotorHelper.GetPowerByJiZuoHao("801", 10));
             Assert.Equal(315, MotorHelper.GetPowerByJiZuoHao("450L", 10));
+            Assert.Equal(5.5, MotorHelper.GetPowerByJiZuoHao("160M2", 8));
+            Assert.Equal(5.5, MotorHelper.GetPowerByJiZuoHao("160M", 8));
         }
 
         [Fact]
@@ -88,7 +90,24 @@ namespace Elnotra.StdMotor.Tests
         public void FrameCodesByPower()
         {
             Assert.Equal(new List<string> { "100L1", "100L2" }, MotorHelper.GetJiZuoHaoByPower(3, 2));
-            Assert.Equal(new List<string> { "400S", "450L" }, MotorHelper.GetJiZuoHaoByPower(250, 10));
+            Assert.Equal(new List<string> { "400L", "450S" }, MotorHelper.GetJiZuoHaoByPower(250, 10));
+            Assert.Equal(new List<string> { "355L1" }, MotorHelper.GetJiZuoHaoByPower(280, 2));
+            Assert.Equal(new List<string> { "355L1" }, MotorHelper.GetJiZuoHaoByPower(280, 4));
+        }
+
+        [Fact]
+        public void FrameCodesByPowerAreRatedThatPower()
+        {
+            foreach (int poleNumber in new[] { 2, 4, 6, 8, 10 })
+            {
+                foreach (double power in MotorHelper.GetMotorPowerList())
+                {
+                    foreach (string code in MotorHelper.GetJiZuoHaoByPower(power, poleNumber) ?? new List<string>())
+                    {
+                        Assert.Equal(power, MotorHelper.GetPowerByJiZuoHao(code, poleNumber));
+                    }
+                }
+            }
         }
 
         [Fact]
