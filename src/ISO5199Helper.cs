@@ -55,14 +55,13 @@ namespace Elnotra.StdMotor
                 {
                      if (i == 0)
                     {
-                        var temp = power_coeff_list[0];
-                        return temp.Value;
+                        return power_coeff_list[0].Value;
                     }
                      else
                      {
-                        var tpStr = power_coeff_list[i - 1];
+                        var previous = power_coeff_list[i - 1];
                         // Keys are distinct and ascending, so the divisor is never zero.
-                        return tpStr.Value + (power - tpStr.Key) * (x.Value - tpStr.Value) / (x.Key - tpStr.Key);
+                        return previous.Value + (power - previous.Key) * (x.Value - previous.Value) / (x.Key - previous.Key);
                          
                      }
                    
