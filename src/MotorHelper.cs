@@ -144,7 +144,6 @@ namespace Elnotra.StdMotor
             /// </summary>
             public static double GetStdPower(double power, int frequence = 50, double xishu = 1.0)
             {
-                double stdPower = -1;
                 double[] list = GetMotorPowerList(frequence);
                 // The early return inside the loop keeps the first hit. Because the list is
                 // ascending, that is the smallest qualifying rating.
@@ -152,11 +151,10 @@ namespace Elnotra.StdMotor
                 {
                     if (power < list[i]*xishu)
                     {
-                        stdPower = list[i];
-                        return stdPower;
+                        return list[i];
                     }
                 }
-                return stdPower;
+                return -1;
 
             }
             /// <summary>
