@@ -66,77 +66,77 @@ namespace Elnotra.StdMotor
         /// <returns></returns>
         public static List<string> SearchMotorStandLength(string MotorStandNo)
         {
-            List<string> tpLst = new List<string>();
+            List<string> lengths = new List<string>();
            
             
             switch (MotorStandNo)
             {
                 case "80":
-                    tpLst.Add("M1");
-                    tpLst.Add("M2");
+                    lengths.Add("M1");
+                    lengths.Add("M2");
                     break;
                 case "90":
                   
-                    tpLst.Add("L");
-                    tpLst.Add("S");
+                    lengths.Add("L");
+                    lengths.Add("S");
                     break;
                 case "100":
-                    tpLst.Add("L");
-                    tpLst.Add("L1");
-                    tpLst.Add("L2");
+                    lengths.Add("L");
+                    lengths.Add("L1");
+                    lengths.Add("L2");
                     break;
                 case "112":
-                    tpLst.Add("M");
+                    lengths.Add("M");
                     break;
                 case "132":
-                    tpLst.Add("S");
-                    tpLst.Add("S1");
-                    tpLst.Add("S2");
-                    tpLst.Add("M");
-                    tpLst.Add("M1");
-                    tpLst.Add("M2");
+                    lengths.Add("S");
+                    lengths.Add("S1");
+                    lengths.Add("S2");
+                    lengths.Add("M");
+                    lengths.Add("M1");
+                    lengths.Add("M2");
                     break;
                 case "160":
-                    tpLst.Add("L");
-                    tpLst.Add("M");
-                    tpLst.Add("M1");
-                    tpLst.Add("M2");
+                    lengths.Add("L");
+                    lengths.Add("M");
+                    lengths.Add("M1");
+                    lengths.Add("M2");
                     break;
                 case "180":
-                    tpLst.Add("L");
-                    tpLst.Add("M");
+                    lengths.Add("L");
+                    lengths.Add("M");
                     break;
                 case "200":
-                    tpLst.Add("L");
-                    tpLst.Add("L1");
-                    tpLst.Add("L2");
+                    lengths.Add("L");
+                    lengths.Add("L1");
+                    lengths.Add("L2");
                     break;
                 case "225":
-                    tpLst.Add("S");
-                    tpLst.Add("M");
+                    lengths.Add("S");
+                    lengths.Add("M");
                     break;
                 case "250":
-                    tpLst.Add("M");
+                    lengths.Add("M");
                     break;
                 case "280":
-                    tpLst.Add("S");
-                    tpLst.Add("M");
+                    lengths.Add("S");
+                    lengths.Add("M");
                     break;
                 case "315":
-                    tpLst.Add("S");
-                    tpLst.Add("M");
-                    tpLst.Add("L1");
-                    tpLst.Add("L2");
+                    lengths.Add("S");
+                    lengths.Add("M");
+                    lengths.Add("L1");
+                    lengths.Add("L2");
                     break;
                 case "355":
-                    tpLst.Add("M1");
-                    tpLst.Add("M2");
-                    tpLst.Add("M3");
-                    tpLst.Add("L1");
-                    tpLst.Add("L2");
+                    lengths.Add("M1");
+                    lengths.Add("M2");
+                    lengths.Add("M3");
+                    lengths.Add("L1");
+                    lengths.Add("L2");
                     break;
             }
-                return tpLst.ToList();
+                return lengths;
         }
 
             private static string XmlFilePath
@@ -170,8 +170,8 @@ namespace Elnotra.StdMotor
             {
                 return allList;
             }
-            var tpPath = XmlFilePath;
-            if (!File.Exists(tpPath))
+            var filePath = XmlFilePath;
+            if (!File.Exists(filePath))
             {
                 if (!Directory.Exists(XmlFolderPath))
                 {
@@ -179,70 +179,63 @@ namespace Elnotra.StdMotor
                 }
                 // The StreamWriter uses UTF-8 by default; the written bytes must match any
                 // encoding declared inside the resource text.
-                StreamWriter writer = new StreamWriter(tpPath);
-                try
+                using (StreamWriter writer = new StreamWriter(filePath))
                 {
                     writer.Write(Properties.Resources.MotorShuJu);
                     writer.Flush();
                 }
-                finally
-                {
-                    if (writer != null) writer.Close();
-                }
             }
 
-            XmlDocument tpxml = new XmlDocument();
+            XmlDocument xml = new XmlDocument();
             // No resolver, so external DTDs and entities are not fetched while loading.
-            tpxml.XmlResolver = null;
-            tpxml.Load(tpPath);
-            var mainNode = tpxml.DocumentElement;
+            xml.XmlResolver = null;
+            xml.Load(filePath);
+            var mainNode = xml.DocumentElement;
             if (mainNode == null) return null;
             var itemList = mainNode.SelectNodes("MotorShuJu");
             if (itemList == null || itemList.Count == 0) return null;
             // Kept in allList only once every row has parsed, so a load that throws is tried again
             // by the next call.
             List<DiYaMotorInfor> list = new List<DiYaMotorInfor>();
-            foreach (var item in itemList)
+            foreach (XmlNode element in itemList)
             {
-                var element = (XmlNode)item;
-
                 DiYaMotorInfor motorInfo = new DiYaMotorInfor();
 
-                foreach (XmlAttribute ele in element.Attributes)
+                foreach (XmlAttribute attribute in element.Attributes)
                 {
-                    if (ele.Name == "Type")
-                    { motorInfo.Type = ele.Value;}
-                    else  if (ele.Name == "JiZuoHao")
-                    { motorInfo.JiZuoHao =Convert.ToDouble( ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "JiZuoHaoL")
-                    { motorInfo.JiZuoHaoL = ele.Value; }
-                    else if (ele.Name == "JiShu")
-                    { motorInfo.JiShu =Convert.ToInt32(ele.Value);}
-                    else if (ele.Name == "RatedPower")
-                    { motorInfo.RatedPower = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "Efficiency")
-                    { motorInfo.Efficiency = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture); }
-                    else if (ele.Name == "PowerFactor")
-                    { motorInfo.PowerFactor = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture); }
-                    else  if (ele.Name == "LockCurrent")
-                    { motorInfo.LockCurrent =Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "LockedRotorTorque")
-                    { motorInfo.LockedRotorTorque =Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "BreakdownTorque")
-                    { motorInfo.BreakdownTorque =Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "RatedCurrent")
-                    {motorInfo.RatedCurrent = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "Speed")
-                    { motorInfo.Speed =Convert.ToDouble( ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "Sound")
-                    { motorInfo.Sound =Convert.ToDouble( ele.Value, CultureInfo.InvariantCulture);}
-                    else if (ele.Name == "Vibration")
-                    { motorInfo.Vibration = ele.Value; }
-                    else if (ele.Name == "Weight")
-                    { motorInfo.Weight = Convert.ToDouble(ele.Value, CultureInfo.InvariantCulture); }
+                    if (attribute.Name == "Type")
+                    { motorInfo.Type = attribute.Value;}
+                    else  if (attribute.Name == "JiZuoHao")
+                    { motorInfo.JiZuoHao =Convert.ToDouble( attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "JiZuoHaoL")
+                    { motorInfo.JiZuoHaoL = attribute.Value; }
+                    else if (attribute.Name == "JiShu")
+                    { motorInfo.JiShu =Convert.ToInt32(attribute.Value);}
+                    else if (attribute.Name == "RatedPower")
+                    { motorInfo.RatedPower = Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "Efficiency")
+                    { motorInfo.Efficiency = Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture); }
+                    else if (attribute.Name == "PowerFactor")
+                    { motorInfo.PowerFactor = Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture); }
+                    else  if (attribute.Name == "LockCurrent")
+                    { motorInfo.LockCurrent =Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "LockedRotorTorque")
+                    { motorInfo.LockedRotorTorque =Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "BreakdownTorque")
+                    { motorInfo.BreakdownTorque =Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "RatedCurrent")
+                    {motorInfo.RatedCurrent = Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "Speed")
+                    { motorInfo.Speed =Convert.ToDouble( attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "Sound")
+                    { motorInfo.Sound =Convert.ToDouble( attribute.Value, CultureInfo.InvariantCulture);}
+                    else if (attribute.Name == "Vibration")
+                    { motorInfo.Vibration = attribute.Value; }
+                    else if (attribute.Name == "Weight")
+                    { motorInfo.Weight = Convert.ToDouble(attribute.Value, CultureInfo.InvariantCulture); }
 
-                    else if (ele.Name == "FixType")
-                    { motorInfo.FixType = ele.Value; }
+                    else if (attribute.Name == "FixType")
+                    { motorInfo.FixType = attribute.Value; }
                 }
 
                 list.Add(motorInfo);
@@ -318,8 +311,8 @@ namespace Elnotra.StdMotor
             // The int pole count is compared with a tolerance only for uniformity. Distinct
             // compares object references, so it removes nothing; the first matching row in file
             // order wins.
-            var tpArr = AllList().Where(x => Math.Abs(JiZuoHao - x.JiZuoHao) < 0.001 && JiZuoLength == x.JiZuoHaoL && Math.Abs(jishu - x.JiShu) < 0.001).Distinct();
-            foreach (var item in tpArr)
+            var matches = AllList().Where(x => Math.Abs(JiZuoHao - x.JiZuoHao) < 0.001 && JiZuoLength == x.JiZuoHaoL && Math.Abs(jishu - x.JiShu) < 0.001).Distinct();
+            foreach (var item in matches)
             {
                 return item;
             }
