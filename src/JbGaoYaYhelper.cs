@@ -23,8 +23,7 @@ namespace Elnotra.StdMotor
         /// <returns></returns>
         public static string[] GetXiLieHaoList()
         {
-            string[] list = new string[] { "Y", "YKK", "YKS" };
-            return list;
+            return new string[] { "Y", "YKK", "YKS" };
         }
 
         /// <summary>
@@ -33,8 +32,7 @@ namespace Elnotra.StdMotor
         /// <returns></returns>
         public static string[] GetMotorJiZuoNo()
         {
-            string[] y = new string[] { "355", "400", "450", "500", "560", "630", "710", "800", "900", "1000" };
-            return y;
+            return new string[] { "355", "400", "450", "500", "560", "630", "710", "800", "900", "1000" };
         }
 
         private static string XmlFilePath
@@ -218,9 +216,9 @@ namespace Elnotra.StdMotor
             // Powers are matched within 0.001 rather than compared with ==, because the values
             // come from parsed doubles. The ordering key is power, which is the same for every row
             // that passes the filter, so the voltages keep the file order.
-            List<int> reslut = AllList().Where(x => Math.Abs(power - x.RatedPower) < 0.001).OrderBy(x => x.RatedPower).Select(x => x.Voltage).Distinct().ToList();
+            List<int> result = AllList().Where(x => Math.Abs(power - x.RatedPower) < 0.001).OrderBy(x => x.RatedPower).Select(x => x.Voltage).Distinct().ToList();
 
-            return reslut;
+            return result;
         }
 
         public static List<string> GetAllXiLieHaoList(double power, double voltage)
